@@ -1,0 +1,18 @@
+using UnityEngine;
+
+public partial class ReenableMovement : MonoBehaviour
+{
+    void Start()
+    {
+        move = GetComponent<SpriteMover>();
+    }
+
+    void Update()
+    {
+        // Same key SpriteMover uses to disable itself; this keeps listening meanwhile.
+        if (Input.GetKeyDown(KeyCode.P))
+        {
+            move.enabled = true;
+        }
+    }
+}
