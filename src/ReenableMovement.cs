@@ -2,6 +2,8 @@ using UnityEngine;
 
 public partial class ReenableMovement : MonoBehaviour
 {
+    SpriteMover move;
+
     void Start()
     {
         move = GetComponent<SpriteMover>();

@@ -10,6 +10,10 @@ using UnityEngine;
 /// </summary>
 public partial class SpriteMover : MonoBehaviour
 {
+    Transform tf;
+    public float MoveSpeed;
+    public GameObject hero;
+
     public SpriteMover()
     {
         MoveSpeed = 1f;
