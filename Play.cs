@@ -6,9 +6,8 @@ public static class Play
     public static GameObject Hero()
     {
         var hero = new GameObject();
-        // First, or its P would undo SpriteMover's P in the same frame.
-        hero.AddComponent<ReenableMovement>();
         hero.AddComponent<SpriteMover>().hero = hero;
+        hero.AddComponent<ReenableMovement>();
         hero.Send("Start");
         return hero;
     }

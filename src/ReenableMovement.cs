@@ -3,6 +3,7 @@ using UnityEngine;
 public partial class ReenableMovement : MonoBehaviour
 {
     SpriteMover move;
+    bool wasDisabled;
 
     void Start()
     {
@@ -12,9 +13,10 @@ public partial class ReenableMovement : MonoBehaviour
     void Update()
     {
         // Same key SpriteMover uses to disable itself; this keeps listening meanwhile.
-        if (Input.GetKeyDown(KeyCode.P))
+        if (wasDisabled && Input.GetKeyDown(KeyCode.P))
         {
             move.enabled = true;
         }
+        wasDisabled = !move.enabled;
     }
 }
