@@ -11,13 +11,8 @@ using UnityEngine;
 public partial class SpriteMover : MonoBehaviour
 {
     Transform tf;
-    public float MoveSpeed;
+    public float MoveSpeed = 1f;
     public GameObject hero;
-
-    public SpriteMover()
-    {
-        MoveSpeed = 1f;
-    }
 
     void Start()
     {
