@@ -1,6 +1,6 @@
 using UnityEngine;
 
-public partial class ReenableMovement : MonoBehaviour
+public class ReenableMovement : MonoBehaviour
 {
     SpriteMover move;
     bool wasDisabled;

@@ -8,7 +8,7 @@ using UnityEngine;
 /// Q to set as inactive
 /// Escape to quit
 /// </summary>
-public partial class SpriteMover : MonoBehaviour
+public class SpriteMover : MonoBehaviour
 {
     Transform tf;
     public float MoveSpeed = 1f;
